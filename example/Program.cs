@@ -134,7 +134,7 @@ public static class Program
         foreach (Component c in o.components.Where(c => !(c is Transform)))
         {
             IEnumerable<FieldInfo> fields = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-                .Where(f => f.FieldType != typeof(GUIStyle) && !typeof(Texture).IsAssignableFrom(f.FieldType));
+                .Where(f => f.Name != "gameObject" && f.Name != "name" && f.FieldType != typeof(GUIStyle) && !typeof(Texture).IsAssignableFrom(f.FieldType));
             yield return "  " + c.GetType().Name + ": " + string.Join(", ", fields.Select(f => f.Name + "=" + Text(f.GetValue(c))));
         }
     }

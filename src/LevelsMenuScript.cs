@@ -128,7 +128,7 @@ public class LevelsMenuScript : MonoBehaviour {
      {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            Application.LoadLevel("MainMenu");
+            Application.LoadLevel("main manu");
         }
 	}
 	
@@ -181,7 +181,7 @@ public class LevelsMenuScript : MonoBehaviour {
             this.StartCoroutine(Load());
             // The level number is used as a build index, so scene order in the build settings must
             // match the menu numbering.
-            Application.LoadLevel(level);
+            this.StartCoroutine(startLevel(level));
         }
        
 			

@@ -115,6 +115,7 @@ public class MainMenuNew : MonoBehaviour
 		}
 		if (GUI.Button(ratePos, string.Empty, rateStyle))
 		{
+			Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.cargo.forklift.simulator");
 		}
 		if (GUI.Button(morePos, string.Empty, moreStyle))
 		{
@@ -126,6 +127,7 @@ public class MainMenuNew : MonoBehaviour
 		}
 		if (GUI.Button(exitPos, string.Empty, exitStyle))
 		{
+			Application.Quit();
 		}
 	}
 	
