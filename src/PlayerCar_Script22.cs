@@ -217,7 +217,7 @@ public class PlayerCar_Script22  : MonoBehaviour
             FrontLeftWheel.brakeTorque = brakevaue;
             FrontRightWheel.brakeTorque = brakevaue;
         }
-        else
+        else if (!Input.GetKey("space"))
         {
             FrontLeftWheel.brakeTorque = 0;
             FrontRightWheel.brakeTorque = 0;
