@@ -72,7 +72,7 @@ public static class Program
                 Input.HoldKey(w.Length > 1 ? w[1] : null);
                 break;
             case "axis":
-                Input.SetAxis(w[1], Number(w[2]));
+                Input.SetAxis(string.Join(" ", w.Skip(1).Take(w.Length - 2)), Number(w[w.Length - 1]));
                 break;
             case "hit":
                 Contact("OnCollisionEnter", Find(w[1]), Find(w[2]));

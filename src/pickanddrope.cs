@@ -17,7 +17,7 @@ public class pickanddrope : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The arrow is shown at start and after a trigger enter, and hidden after a trigger exit.
+	/// The arrow is shown at start and after a trigger exit, and hidden after a trigger enter.
 	/// </summary>
 	void Update ()
 	{
@@ -52,10 +52,10 @@ public class pickanddrope : MonoBehaviour
 	}
 	
 	void OnTriggerEnter(Collider other){
-		Isarrowshow=false;
+		Isarrowshow=true;
 	}
 	
 	void OnTriggerExit(Collider collisionInfo){
-		Isarrowshow=true;
+		Isarrowshow=false;
 	}
 }
