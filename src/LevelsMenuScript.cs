@@ -229,6 +229,7 @@ public class LevelsMenuScript : MonoBehaviour {
 	 /// the load; progress runs from 0 to 1.
 	 /// </summary>
 	 public IEnumerator startLevel (int level) {	
+        isLoadingLevel = true;
         asyncOperation = Application.LoadLevelAsync(level);		
         	
 		while(!asyncOperation.isDone) {			

@@ -17,7 +17,7 @@ public class pickanddrope : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The arrow is shown at start and after a trigger exit, and hidden after a trigger enter.
+	/// The arrow is shown at start and after a trigger enter, and hidden after a trigger exit.
 	/// </summary>
 	void Update ()
 	{
@@ -52,10 +52,10 @@ public class pickanddrope : MonoBehaviour
 	}
 	
 	void OnTriggerEnter(Collider other){
-		Isarrowshow=true;
+		Isarrowshow=false;
 	}
 	
 	void OnTriggerExit(Collider collisionInfo){
-		Isarrowshow=false;
+		Isarrowshow=true;
 	}
 }

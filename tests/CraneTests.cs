@@ -86,14 +86,14 @@ public class CraneTests : Play
     }
 
     [Fact]
-    public void ReleasedLoadFallsLandsKinematicAndItsArrowHidesInsideATrigger()
+    public void ReleasedLoadFallsLandsKinematicAndItsArrowHidesAfterLeavingATrigger()
     {
         Start(1, "frame");
         Assert.True(GameObject.Find("arrow"));
         Run("enter hook container", "frame");
-        Assert.False(GameObject.Find("arrow"));
-        Run("leave hook container", "frame");
         Assert.True(GameObject.Find("arrow"));
+        Run("leave hook container", "frame");
+        Assert.False(GameObject.Find("arrow"));
         cranehook.IsReleas = true;
         Run("frame");
         Assert.False(Get<Rigidbody>("container").isKinematic);

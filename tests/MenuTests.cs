@@ -127,6 +127,7 @@ public class MenuTests : Play
         while (Application.loadedLevel == 9 && seen.Count < 10)
         {
             Run("frame");
+            Assert.True(Drawn("loading"));
             seen.Add(bar.GetFloat("_Progress"));
         }
         Assert.Equal(new[] { 0.25f, 0.5f, 0.75f }, seen);
