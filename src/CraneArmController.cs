@@ -115,9 +115,9 @@ public class CraneArmController : MonoBehaviour
 				}
 				
 				// rotation.z is the quaternion component, not an angle in degrees. The arm counts
-				// as at its lower stop within 0.0003 of lowercollider_area's component, and only
-				// lowering is blocked there.
-				if (lefterrotation.transform.rotation.z <= (lowercollider_area.transform.rotation.z + 0.0003f) && lefterrotation.transform.rotation.z >= (lowercollider_area.transform.rotation.z - 0.0003f))
+				// as at its lower stop within 0.0004 of lowercollider_area's component, a band wider
+				// than one press changes it (at most about 0.0007), and only lowering is blocked there.
+				if (lefterrotation.transform.rotation.z <= (lowercollider_area.transform.rotation.z + 0.0004f) && lefterrotation.transform.rotation.z >= (lowercollider_area.transform.rotation.z - 0.0004f))
 				{					
 						lower_boolean = false;
 				}
