@@ -52,6 +52,7 @@ public class cranehook : MonoBehaviour
 	
 	void OnCollisionEnter(Collision collision) 
 	{
+		if(Ispicket) return;
 		foreach (ContactPoint contact in collision.contacts)
 		{
 			if(contact.otherCollider.tag.Equals("vehicle"))
@@ -65,9 +66,11 @@ public class cranehook : MonoBehaviour
 	}
 		
 	/// <summary>
-	/// Unlike the collision path, any trigger becomes the target with no tag check.
+	/// Unlike the collision path, any trigger becomes the target with no tag check. A held load
+	/// stays the target on either path.
 	/// </summary>
 	void OnTriggerEnter(Collider other){
+		if(Ispicket) return;
 		IsReleas=false;
 		pickanddrope.Isdroped=false;
 		target= other.gameObject;
@@ -85,9 +88,9 @@ public class cranehook : MonoBehaviour
 	{
 		if(PlayerCar_Script22.ISControlls)
 		{
-			// Grab shows only while the hook touches something and holds nothing. Release shows
-			// only while holding.
-			if(Ispicket_button  && !Ispicket)
+			// Grab shows only while the hook touches something, holds nothing and has a target
+			// (a release drops it). Release shows only while holding.
+			if(Ispicket_button  && !Ispicket && target!=null)
 			{
 				if(GUI.Button(new Rect(Screen.width*0.35f,Screen.height*0.8f,Screen.width*0.1f,Screen.height*0.1f),"",GrapTexture))
 				

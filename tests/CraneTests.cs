@@ -28,6 +28,9 @@ public class CraneTests : Play
         Assert.Equal(Quaternion.Euler(0, 0.8f, 0).y, Of("craneBase").rotation.y, 5);
         Run("key ,", "frame 10");
         Assert.Equal(0, Of("craneBase").rotation.y, 5);
+        Of("arm").rotation = Quaternion.Euler(0, 0, 0.84f);
+        Run("key d", "frame 30");
+        Assert.InRange(Of("arm").rotation.z, 0, 0.0004f);
     }
 
     [Fact]
@@ -65,11 +68,15 @@ public class CraneTests : Play
         Run("click 320 400", "frame", "frame");
         Assert.False(Drawn("controlls/Grab"));
         Assert.True(Drawn("controlls/Release"));
-        Run("set hook Transform position 3 5 3", "frame");
+        GameObject otherLoad = new GameObject("otherLoad");
+        otherLoad.tag = "vehicle";
+        otherLoad.AddComponent<Collider>();
+        Run("enter hook destination", "hit hook otherLoad", "set hook Transform position 3 5 3", "frame");
         Assert.Equal(new Vector3(3, 5, 3), Of("container").position);
         Run("click 424 400", "frame", "set hook Transform position 0 5 0", "frame");
         Assert.Equal(new Vector3(3, 5, 3), Of("container").position);
         Assert.False(Get<Rigidbody>("container").isKinematic);
+        Assert.False(Drawn("controlls/Grab"));
     }
 
     [Fact]
