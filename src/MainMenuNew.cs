@@ -1,7 +1,4 @@
 using System;
-using UnityScript;
-using UnityScript.Lang;
-using Boo.Lang;
 using UnityEngine;
 
 [Serializable]
@@ -149,7 +146,7 @@ public class MainMenuNew : MonoBehaviour
 	{
 		float height;
 		height = value * 100 / 480;
-		return UnityBuiltins.parseInt(Screen.height * height / 100);
+		return (int)(Screen.height * height / 100);
 	}
 	
 	/// <summary>
@@ -158,9 +155,9 @@ public class MainMenuNew : MonoBehaviour
 	/// </summary>
 	public  int GetWidth (float value)
 	{
-		float height;
-		height = value * 100 / 800;
-		return UnityBuiltins.parseInt(Screen.width * height / 100);
+		float width;
+		width = value * 100 / 800;
+		return (int)(Screen.width * width / 100);
 	}
 	
 	public  void Main ()
