@@ -170,8 +170,6 @@ public class LevelsMenuScript : MonoBehaviour {
             LockedLevel = false;
 
  		Rect newRect = new Rect(x, y, w, h);
-		int rectWidth=(int)newRect.width;
-		int rectHeight=(int)newRect.height;
         // GUI.Button comes first so the button is drawn even for a locked level; the click only
         // acts when unlocked.
         if (GUI.Button(newRect, string.Empty, lvltextur)  && !LockedLevel)
@@ -264,7 +262,7 @@ public class LevelsMenuScript : MonoBehaviour {
         // Integer math truncates the percentage before scaling: 55 gives 5500/480 = 11%, so 118
         // pixels on a 1080-high screen instead of about 124.
         int temp = value * 100 / 480;
-        return (int)(Screen.height * temp / 100);
+        return Screen.height * temp / 100;
     }
 
     public int GetWidth(float value)

@@ -170,7 +170,6 @@ public class PlayerCar_Script22  : MonoBehaviour
         // next line caps it at 2, so going past MaxEngineRPM changes nothing.
         audio.pitch = Mathf.Abs((EngineRPM / MaxEngineRPM)) + 1.0f;
         if (audio.pitch > 2.0f) audio.pitch = 2.0f;
-        int curtouchCount = Input.touchCount;
         // Every tracker is cleaned first. Only trackers touched again this frame become dirty, and
         // the rest are ended below.
         foreach (TouchTracker traker in trackers)

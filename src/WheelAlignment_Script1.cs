@@ -41,7 +41,7 @@ using UnityEngine;
 			{
 				if ( SlipPrefab )
 				{
-					GameObject Clone=(GameObject) Instantiate( SlipPrefab, CorrespondingGroundHit.point, Quaternion.identity );
+					Instantiate( SlipPrefab, CorrespondingGroundHit.point, Quaternion.identity );
 				}
 			}
 		}

@@ -41,7 +41,6 @@ namespace UnityEngine
         static bool keyDown;
 
         public static Touch[] touches { get { return fingers.Values.ToArray(); } }
-        public static int touchCount { get { return fingers.Count; } }
 
         public static bool GetKey(string name)
         {
