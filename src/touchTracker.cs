@@ -52,7 +52,6 @@ public class TouchTracker {
 	
 	public void Begin (Touch touch)
 	{
-		bool b=true;
 		
 		// Touch positions count y from the bottom and GUI rects count it from the top, so y is
 		// flipped first. On a 480-high screen, a touch at y 100 tests as 380.
@@ -62,9 +61,9 @@ public class TouchTracker {
 			PlayerCar_Script22.ForwardButtonPressed=true;			
 			// The forward button drives forward only while isParkingGear is true; otherwise the
 			// same button reverses.
-			if (PlayerCar_Script22.ForwardButtonPressed==b && PlayerCar_Script22.isParkingGear==b)
+			if (PlayerCar_Script22.ForwardButtonPressed && PlayerCar_Script22.isParkingGear)
 				moveForward=true;
-			else if(PlayerCar_Script22.isParkingGear==false && PlayerCar_Script22.ForwardButtonPressed==b)
+			else if(PlayerCar_Script22.isParkingGear==false && PlayerCar_Script22.ForwardButtonPressed)
 				moveBackward=true;
 		}
 		if(PlayerCar_Script22.btnBackwardRect.Contains(pos))
@@ -88,23 +87,21 @@ public class TouchTracker {
 		if(PlayerCar_Script22.LeftbuttonRect.Contains(pos))
 		{	
 			PlayerCar_Script22.LeftButtonPressed=true;		
-			if(PlayerCar_Script22.LeftButtonPressed==b)
+			if(PlayerCar_Script22.LeftButtonPressed)
 				moveleft=true;
 		}
 		if(PlayerCar_Script22.RightbuttonRect.Contains(pos))
 		{	
 			PlayerCar_Script22.RightButtonPressed=true;		
-			if(PlayerCar_Script22.RightButtonPressed==b)
+			if(PlayerCar_Script22.RightButtonPressed)
 				moveright=true;
 		}
 	}
 	
 	public void  Update (Touch touch)
 	{
-		bool b=true;
 		this.touch = touch;	
 		
-		Vector2 pos=new Vector2(touch.position.x,Screen.height-touch.position.y);
 		// The inputs are written again on every frame the finger is held. Clean clears isDirty.
 		isDirty = true;
 		
@@ -135,9 +132,8 @@ public class TouchTracker {
 			
 		}
 		
-		if (brake==b)
+		if (brake)
 			{
-				PlayerCar_Script22.brakevaue=20;
 				PlayerCar_Script22.brakevaue=20;
 		}	
 	}
@@ -193,10 +189,6 @@ public class TouchTracker {
 			brake=false;
 			PlayerCar_Script22.isReversed=false;
 			PlayerCar_Script22.brakevaue=0;
-			PlayerCar_Script22.brakevaue=0;
 		}
-		
-		Vector2 dist = touch.position - firstTouch.position;
-		dist /= totalTime;
 	}	
 }
