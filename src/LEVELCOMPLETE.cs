@@ -13,11 +13,11 @@ public class LEVELCOMPLETE : MonoBehaviour {
 			PlayerCar_Script22.target++;
 			this.audio.PlayOneShot(crashed_sound);
 			// Disabling the collider stops later contacts, so one delivery counts only once.
-			Invoke("rigidbody", 0);
+			Invoke("DisableCollider", 0);
 		}
 	}
 	
-	public void rigidbody(){
+	public void DisableCollider(){
 		transform.collider.isTrigger = false;		
 		transform.collider.enabled = false;
 	}

@@ -47,7 +47,7 @@ public class pickanddrope : MonoBehaviour
         }
 	}
 	
-	void rigidbody(){
+	void MakeKinematic(){
 		transform.rigidbody.isKinematic=true;
 	}
 	
